@@ -51,6 +51,13 @@ namespace AForge.Imaging.Filters
 			
 			byte[] result = new byte[source.Length];
 			int radius = kernelSize / 2;
+			// The spatial term of the weight depends only on the offset, so it is computed once per offset.
+			double[,] spatialTerm = new double[kernelSize, kernelSize];
+			for (int dy = -radius; dy <= radius; dy++) {
+				for (int dx = -radius; dx <= radius; dx++) {
+					spatialTerm[dx + radius, dy + radius] = Math.Pow(Math.Sqrt(dx * dx + dy * dy) / SpatialFactor, SpatialPower);
+				}
+			}
 			double[] sum = new double[3];
 			for (int y = 0; y < rect.Height; y++) {
 				for (int x = 0; x < rect.Width; x++) {
@@ -64,8 +71,7 @@ namespace AForge.Imaging.Filters
 							for (int c = 0; c < 3; c++) {
 								colourDistance += (source[neighbour + c] - source[centre + c]) * (source[neighbour + c] - source[centre + c]);
 							}
-							double distance = Math.Sqrt((nx - x) * (nx - x) + (ny - y) * (ny - y));
-							double weight = Math.Exp(-Math.Pow(distance / SpatialFactor, SpatialPower) - Math.Pow(Math.Sqrt(colourDistance) / ColorFactor, ColorPower));
+							double weight = Math.Exp(-spatialTerm[nx - x + radius, ny - y + radius] - Math.Pow(Math.Sqrt(colourDistance) / ColorFactor, ColorPower));
 							weightSum += weight;
 							for (int c = 0; c < 3; c++) {
 								sum[c] += weight * source[neighbour + c];
