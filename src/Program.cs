@@ -8,7 +8,8 @@ namespace SeekThermal_Form
 		[STAThread]
 		private static void Main()
 		{
-			Application.Run(new MainForm());
+			// ShowDialog ends when the form closes; Application.Run waits for a quit message that DoEvents can take while streaming.
+			new MainForm().ShowDialog();
 		}
 	}
 }

@@ -24,11 +24,12 @@ namespace SeekThermal_Form.Tests
 		// Inset window x 20..27, y 20..23: min 31021, max 31328, and 31224 at (23, 22).
 		static readonly Func<int, int, int> Gradient = (x, y) => 29001 + x + 100 * y;
 		
+		static int passed, failed;
+		
 		[STAThread]
 		static int Main()
 		{
 			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-			int passed = 0, failed = 0;
 			foreach (MethodInfo test in typeof(MainFormTests).GetMethods(BindingFlags.Public | BindingFlags.Static)) {
 				try {
 					test.Invoke(null, null);
@@ -133,6 +134,27 @@ namespace SeekThermal_Form.Tests
 			form = OpenForm(null);
 			Click(form, "btn_connectSeek");
 			Check(Get<Button>(form, "btn_connectSeek").BackColor == Color.Red, "without a frame file the button turns Red");
+		}
+		
+		public static void ClosingWhileStreamingEndsTheStart()
+		{
+			Environment.SetEnvironmentVariable("TC_SEEKTHERMAL_FRAMES", WriteFrames(Gradient));
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+			timer.Tick += delegate {
+				timer.Stop();
+				MainForm form = Application.OpenForms.OfType<MainForm>().Single();
+				Click(form, "btn_connectSeek");
+				Check(Text(form, "btn_GetProcByteStreaming") == "Stop Streaming", "connect starts streaming");
+				new Thread(() => { Thread.Sleep(500); form.BeginInvoke(new Action(form.Close)); }).Start();
+			};
+			timer.Start();
+			using (new System.Threading.Timer(state => {
+				Console.WriteLine("FAIL ClosingWhileStreamingEndsTheStart: Main did not return within 20 s");
+				Console.WriteLine(passed + " passed, " + (failed + 1) + " failed");
+				Environment.Exit(1);
+			}, null, 20000, Timeout.Infinite)) {
+				typeof(MainForm).Assembly.GetType("SeekThermal_Form.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+			}
 		}
 		
 		public static void GetOneFrameDrawsFrameAndRange()
