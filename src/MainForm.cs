@@ -353,10 +353,9 @@ namespace SeekThermal_Form
 				// Hier kalibiert man die Farben...
 				float maxTemp;
 				// Temperature mode always auto-ranges over the same inset window and never reads
-				// the sliders. maxTemp starts at 0, so if every scanned value is below 0 it stays
-				// at 0.
+				// the sliders.
 				float minTemp = 65535f;
-				maxTemp = 0f;
+				maxTemp = -65535f;
 				
 				float rangeTemp;
 				
@@ -426,7 +425,10 @@ namespace SeekThermal_Form
 					filter.SpatialPower = (int)num_BS_SpartPow.Value;
 
 					// The filter runs on a clone, and the filtered copy is what gets displayed.
-					Bitmap filtered = filter.Apply(((Bitmap)unsaveBitmap.Bitmap.Clone()));
+					Bitmap clone = (Bitmap)unsaveBitmap.Bitmap.Clone();
+					Bitmap filtered = filter.Apply(clone);
+					clone.Dispose();
+					unsaveBitmap.Bitmap.Dispose();
 					return filtered;
 				}
 			} catch (Exception) {}
@@ -452,7 +454,7 @@ namespace SeekThermal_Form
 				
 				txt_dll_log.Text = "Load Dll...";
 				// Load DLL-Bytes
-				FileStream FS_DLL = new FileStream(DllFilePfad, FileMode.Open);
+				FileStream FS_DLL = new FileStream(DllFilePfad, FileMode.Open, FileAccess.Read);
 				BinaryReader BR_DLL = new BinaryReader(FS_DLL);
 				// The bytes are read and the file closed before Assembly.Load(byte[]) loads the
 				// assembly from memory.
@@ -786,7 +788,9 @@ namespace SeekThermal_Form
 			}
 			
 			
+			Image lastImage = PicBoxMain.Image;
 			PicBoxMain.Image = Kernel_DrawImage();
+			if (lastImage != null) { lastImage.Dispose();}
 			// DoEvents processes pending window messages between frames, since streaming keeps the
 			// UI thread busy with back-to-back Invokes.
 			Application.DoEvents();
@@ -932,6 +936,8 @@ namespace SeekThermal_Form
 			
 			
 			grah.FillRectangle(grad, rect);
+			grah.Dispose();
+			grad.Dispose();
 			
 			
 			
@@ -949,7 +955,9 @@ namespace SeekThermal_Form
 				map_g[i] = pix.G;
 				map_b[i] = pix.B;
 			}
+			Image lastStrip = PicBoxPalette.Image;
 			PicBoxPalette.Image = bm;
+			if (lastStrip != null) { lastStrip.Dispose();}
 		}
 		
 		
@@ -995,6 +1003,8 @@ namespace SeekThermal_Form
 			
 			
 			grah.FillRectangle(grad, rect);
+			grah.Dispose();
+			grad.Dispose();
 			
 			Bitmap bm = Farbscala;
 			
@@ -1006,7 +1016,9 @@ namespace SeekThermal_Form
 				map_g[i] = pix.G;
 				map_b[i] = pix.B;
 			}
+			Image lastStrip = PicBoxPalette.Image;
 			PicBoxPalette.Image = bm;
+			if (lastStrip != null) { lastStrip.Dispose();}
 		}
 		
 		private void draw_rainbow_palette()
@@ -1047,6 +1059,8 @@ namespace SeekThermal_Form
 			
 			
 			grah.FillRectangle(grad, rect);
+			grah.Dispose();
+			grad.Dispose();
 			
 			
 			Bitmap bm = Farbscala;
@@ -1060,7 +1074,9 @@ namespace SeekThermal_Form
 				map_g[i] = pix.G;
 				map_b[i] = pix.B;
 			}
+			Image lastStrip = PicBoxPalette.Image;
 			PicBoxPalette.Image = bm;
+			if (lastStrip != null) { lastStrip.Dispose();}
 			
 		}
 

@@ -134,6 +134,17 @@ namespace SeekThermal_Form.Tests
 			form = OpenForm(null);
 			Click(form, "btn_connectSeek");
 			Check(Get<Button>(form, "btn_connectSeek").BackColor == Color.Red, "without a frame file the button turns Red");
+			
+			// The assembly is only read, so a file that may not be written to still loads. A failed
+			// load shows a message box, which the timer closes.
+			System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 3000 };
+			closer.Tick += delegate { closer.Stop(); Application.OpenForms.Cast<Form>().Where(box => !(box is MainForm)).ToList().ForEach(box => box.Close()); };
+			closer.Start();
+			using (new FileStream(Path.Combine(Application.StartupPath, "TC_SeekThermal.dll"), FileMode.Open, FileAccess.Read, FileShare.Read)) {
+				form = OpenForm(WriteFrames(Gradient));
+				Click(form, "btn_connectSeek");
+				Check(Text(form, "txt_dll_log").Contains("Connect: OK"), "a read-only assembly loads: " + Text(form, "txt_dll_log"));
+			}
 		}
 		
 		public static void ClosingWhileStreamingEndsTheStart()
@@ -251,10 +262,10 @@ namespace SeekThermal_Form.Tests
 			// Noise of 0..100 beside a hot spot 1000 higher at x >= 24.
 			MainForm form = Connected((x, y) => x >= 24 ? 31000 : 30000 + (x * 7 + y * 13) % 5 * 25);
 			Click(form, "btn_GetFrame_AsByteArray");
-			Bitmap plain = Picture(form, "PicBoxMain");
+			Bitmap plain = new Bitmap(Picture(form, "PicBoxMain"));
 			Get<CheckBox>(form, "chk_BilatSmooth").Checked = true;
 			Click(form, "btn_GetFrame_AsByteArray");
-			Bitmap smoothed = Picture(form, "PicBoxMain");
+			Bitmap smoothed = new Bitmap(Picture(form, "PicBoxMain"));
 			Func<Bitmap, int> roughness = image => Enumerable.Range(0, 20).Sum(x => Math.Abs(image.GetPixel(x, 10).R - image.GetPixel(x + 1, 10).R));
 			Check(roughness(smoothed) < roughness(plain) / 2, "kernel 3 smooths the noise");
 			Check(smoothed.GetPixel(24, 22).R > 240, "the hot spot's edge stays");
