@@ -52,7 +52,7 @@ namespace SeekThermal_Form
 		/// Instance of the camera type; every MethodInfo above is invoked on it.
 		/// </summary>
 		private object _dll_CamObj;
-		private System.Threading.Thread _ThrStraming;
+		private System.Threading.Thread _ThrStreaming;
 		
 		/// <summary>
 		/// Passed as the only argument to the camera's Connect and Disconnect methods.
@@ -167,15 +167,15 @@ namespace SeekThermal_Form
 				_streaming = false;
 				// Abort ends the thread at once rather than waiting for the loop to see _streaming
 				// set to false.
-				_ThrStraming.Abort();
+				_ThrStreaming.Abort();
 				btn_GetProcByteStreaming.Text = "Start Streaming";
 				btn_GetProcByteStreaming.BackColor = Color.Gainsboro;
 
 			} else {
-				_ThrStraming = new System.Threading.Thread(Streaming);
+				_ThrStreaming = new System.Threading.Thread(Streaming);
 				_streaming = true;
 				
-				_ThrStraming.Start();
+				_ThrStreaming.Start();
 				
 				// Abfrage des erfolgs
 				System.Threading.Thread.Sleep(100);
@@ -267,12 +267,12 @@ namespace SeekThermal_Form
 			PixelData pixelData = new PixelData();
 
 			
-			UnsafeBitmap unsaveBitmap = null;
+			UnsafeBitmap unsafeBitmap = null;
 
 			// The bitmap is locked for the pixel loops below and unlocked before it is filtered or
 			// returned.
-			unsaveBitmap = new UnsafeBitmap(_dll_Resolution.X, _dll_Resolution.Y);
-			unsaveBitmap.LockBitmap();
+			unsafeBitmap = new UnsafeBitmap(_dll_Resolution.X, _dll_Resolution.Y);
+			unsafeBitmap.LockBitmap();
 			
 
 			if (rad_CamRawMode.Checked == true) {
@@ -338,7 +338,7 @@ namespace SeekThermal_Form
 							pixelData.green = (byte)tmpValue;
 							pixelData.blue  = (byte)tmpValue;
 						}
-						unsaveBitmap.SetPixel(x, y, pixelData);
+						unsafeBitmap.SetPixel(x, y, pixelData);
 					}
 				}
 				
@@ -403,14 +403,14 @@ namespace SeekThermal_Form
 							pixelData.green = (byte)tmpValue;
 							pixelData.blue  = (byte)tmpValue;
 						}
-						unsaveBitmap.SetPixel(x, y, pixelData);
+						unsafeBitmap.SetPixel(x, y, pixelData);
 					}
 				}
 			}
 			
 			
 			// Unlocked before the bitmap is cloned, filtered or returned.
-			unsaveBitmap.UnlockBitmap();
+			unsafeBitmap.UnlockBitmap();
 
 			
 			
@@ -425,14 +425,14 @@ namespace SeekThermal_Form
 					filter.SpatialPower = (int)num_BS_SpartPow.Value;
 
 					// The filter runs on a clone, and the filtered copy is what gets displayed.
-					Bitmap clone = (Bitmap)unsaveBitmap.Bitmap.Clone();
+					Bitmap clone = (Bitmap)unsafeBitmap.Bitmap.Clone();
 					Bitmap filtered = filter.Apply(clone);
 					clone.Dispose();
-					unsaveBitmap.Bitmap.Dispose();
+					unsafeBitmap.Bitmap.Dispose();
 					return filtered;
 				}
 			} catch (Exception) {}
-			return unsaveBitmap.Bitmap;
+			return unsafeBitmap.Bitmap;
 		}
 		
 		
@@ -581,16 +581,16 @@ namespace SeekThermal_Form
 				// (about 10 s at most) until the thread reports stopped or is no longer alive.
 				_dll_CamConnect = false;
 				// Abort streamuing thread
-				if (_ThrStraming != null) {
+				if (_ThrStreaming != null) {
 					_streaming = false;
-					_ThrStraming.Abort();
+					_ThrStreaming.Abort();
 					int max = 1000;
 					while (max > 0) {
 						max--;
 						if (_StreamThreadRunning == false) {
 							break;
 						}
-						if(_ThrStraming.IsAlive == false) {
+						if(_ThrStreaming.IsAlive == false) {
 							break;
 						}
 						System.Threading.Thread.Sleep(10);

@@ -77,7 +77,7 @@ namespace SeekThermal_Form.Tests
 			MainForm form = OpenForm(WriteFrames(frames));
 			Click(form, "btn_connectSeek");
 			Click(form, "btn_GetProcByteStreaming");
-			Get<Thread>(form, "_ThrStraming").Join();
+			Get<Thread>(form, "_ThrStreaming").Join();
 			Application.DoEvents();
 			return form;
 		}
@@ -192,7 +192,7 @@ namespace SeekThermal_Form.Tests
 			}
 			Check(seen.Count == 2, "the picture changes with the frames of the file");
 			Click(form, "btn_GetProcByteStreaming");
-			Check(Get<Thread>(form, "_ThrStraming").Join(2000), "stopping ends the stream thread");
+			Check(Get<Thread>(form, "_ThrStreaming").Join(2000), "stopping ends the stream thread");
 			Check(Text(form, "btn_GetProcByteStreaming") == "Start Streaming", "button offers to start again");
 		}
 		
@@ -294,7 +294,7 @@ namespace SeekThermal_Form.Tests
 			TextBox log = Get<TextBox>(form, "txt_dll_log");
 			form.Close();
 			Check(log.Text.Contains("Disconnect: OK"), "closing calls the camera's Disconnect");
-			Check(!Get<Thread>(form, "_ThrStraming").IsAlive, "closing stops the stream thread");
+			Check(!Get<Thread>(form, "_ThrStreaming").IsAlive, "closing stops the stream thread");
 		}
 		
 		// Rules of Kernel_DrawImage: (value - min) * 256 / range, clamped to 0..255, in both modes.
