@@ -217,8 +217,8 @@ namespace SeekThermal_Form
 				// in a 613-wide box with a 200-wide sensor gives 300 / 613 * 200 = 97.9, truncated
 				// to 97. An index outside the frame throws, and the catch shows the placeholder
 				// text.
-				int coordX = (int)(((float)e.X / (float)PicBoxMain.Width) * _dll_Resolution.X);
-				int coordY = (int)(((float)e.Y / (float)PicBoxMain.Height) * _dll_Resolution.Y);
+				int coordX = (int)(((float)e.X / PicBoxMain.Width) * _dll_Resolution.X);
+				int coordY = (int)(((float)e.Y / PicBoxMain.Height) * _dll_Resolution.Y);
 
 				txt_mousePos.Text = coordX.ToString() + "x" + coordY.ToString();
 				try {
@@ -236,8 +236,8 @@ namespace SeekThermal_Form
 					return;
 				}
 				
-				int coordX = (int)(((float)e.X / (float)PicBoxMain.Width) * _dll_Resolution.X);
-				int coordY = (int)(((float)e.Y / (float)PicBoxMain.Height) * _dll_Resolution.Y);
+				int coordX = (int)(((float)e.X / PicBoxMain.Width) * _dll_Resolution.X);
+				int coordY = (int)(((float)e.Y / PicBoxMain.Height) * _dll_Resolution.Y);
 
 				txt_mousePos.Text = coordX.ToString() + "x" + coordY.ToString();
 				try {
@@ -267,11 +267,9 @@ namespace SeekThermal_Form
 			PixelData pixelData = new PixelData();
 
 			
-			UnsafeBitmap unsafeBitmap = null;
-
 			// The bitmap is locked for the pixel loops below and unlocked before it is filtered or
 			// returned.
-			unsafeBitmap = new UnsafeBitmap(_dll_Resolution.X, _dll_Resolution.Y);
+			UnsafeBitmap unsafeBitmap = new UnsafeBitmap(_dll_Resolution.X, _dll_Resolution.Y);
 			unsafeBitmap.LockBitmap();
 			
 
@@ -377,7 +375,7 @@ namespace SeekThermal_Form
 				txt_FrameInfos.Text = ("Max/Min: " + Math.Round(maxTemp, 1) + "/" + Math.Round(minTemp,1)+ "\r\nRange: " + Math.Round((maxTemp - minTemp), 1));
 				
 				
-				rangeTemp = (float)(maxTemp - minTemp);
+				rangeTemp = maxTemp - minTemp;
 
 				// A span under 1 is widened to 1 to avoid dividing by zero.
 				if (rangeTemp < 1) { rangeTemp = 1;}
@@ -468,16 +466,12 @@ namespace SeekThermal_Form
 				txt_dll_log.Text = txt_dll_log.Text + "\r\n Search Class...";
 				
 				// seek for TCamera class, cause there might be more classes
-				Type[] asTypes = AsT_DLL.GetExportedTypes();
-				
 				Type TypeTCam = null;
 				// Takes the first exported type whose simple name ends with "TCamera". If several
 				// match, the enumeration order decides which one.
 				foreach ( var item in AsT_DLL.GetExportedTypes()) {
 					
-					string tmp = item.Name;
-					
-					if (tmp.EndsWith("TCamera") == true) {
+					if (item.Name.EndsWith("TCamera") == true) {
 						TypeTCam = item;
 						break;
 					}
@@ -620,7 +614,7 @@ namespace SeekThermal_Form
 				
 				// Any failure, such as an unset handle or a wrong return type, is caught and
 				// returns null.
-				ushort[] GrabedRawFrame = (ushort[])_dllMethod_GetRaw.Invoke(_dll_CamObj, null);;
+				ushort[] GrabedRawFrame = (ushort[])_dllMethod_GetRaw.Invoke(_dll_CamObj, null);
 				
 				if (GrabedRawFrame == null) {
 					return null;
@@ -942,21 +936,20 @@ namespace SeekThermal_Form
 			
 			
 			
-			Bitmap bm = Farbscala;
 			
 			
 			Color pix;
 			for (int i = 0; i < 256 ; i++) {
 				// Index i reads row 255 - i, so map index 0 is the bottom (cold) end and 255 the
 				// top (hot) end.
-				pix = bm.GetPixel(1, 255-i);
+				pix = Farbscala.GetPixel(1, 255-i);
 				
 				map_r[i] = pix.R;
 				map_g[i] = pix.G;
 				map_b[i] = pix.B;
 			}
 			Image lastStrip = PicBoxPalette.Image;
-			PicBoxPalette.Image = bm;
+			PicBoxPalette.Image = Farbscala;
 			if (lastStrip != null) { lastStrip.Dispose();}
 		}
 		
@@ -1006,18 +999,17 @@ namespace SeekThermal_Form
 			grah.Dispose();
 			grad.Dispose();
 			
-			Bitmap bm = Farbscala;
 			
 			Color pix;
 			for (int i = 0; i < 256 ; i++) {
-				pix = bm.GetPixel(1, 255-i);
+				pix = Farbscala.GetPixel(1, 255-i);
 				
 				map_r[i] = pix.R;
 				map_g[i] = pix.G;
 				map_b[i] = pix.B;
 			}
 			Image lastStrip = PicBoxPalette.Image;
-			PicBoxPalette.Image = bm;
+			PicBoxPalette.Image = Farbscala;
 			if (lastStrip != null) { lastStrip.Dispose();}
 		}
 		
@@ -1063,19 +1055,18 @@ namespace SeekThermal_Form
 			grad.Dispose();
 			
 			
-			Bitmap bm = Farbscala;
 			
 			
 			Color pix;
 			for (int i = 0; i < 256 ; i++) {
-				pix = bm.GetPixel(1, 255-i);
+				pix = Farbscala.GetPixel(1, 255-i);
 				
 				map_r[i] = pix.R;
 				map_g[i] = pix.G;
 				map_b[i] = pix.B;
 			}
 			Image lastStrip = PicBoxPalette.Image;
-			PicBoxPalette.Image = bm;
+			PicBoxPalette.Image = Farbscala;
 			if (lastStrip != null) { lastStrip.Dispose();}
 			
 		}
