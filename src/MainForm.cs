@@ -717,11 +717,11 @@ namespace SeekThermal_Form
 					int tmp = _lastRawFrame[x,y] - mean32;
 					
 					//Clamp auf short
-					if (tmp < -32768) {
-						tmp = -32768;
+					if (tmp < Int16.MinValue) {
+						tmp = Int16.MinValue;
 					}
-					if (tmp > 32767) {
-						tmp = 32767;
+					if (tmp > Int16.MaxValue) {
+						tmp = Int16.MaxValue;
 					}
 					
 					//  Eintragen in Offsetmap
@@ -763,7 +763,7 @@ namespace SeekThermal_Form
 								int tmpVal = _lastRawFrame[x,y] - CalOffsetMap[x,y];
 								
 								if (tmpVal < 0) { tmpVal = 0;}
-								if (tmpVal > 65535) { tmpVal = 65535;}
+								if (tmpVal > UInt16.MaxValue) { tmpVal = UInt16.MaxValue;}
 								_lastRawFrame[x,y] = (ushort)tmpVal;
 							}
 						}
