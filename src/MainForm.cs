@@ -684,7 +684,6 @@ namespace SeekThermal_Form
 		}
 		
 		/// <summary>
-		/// LowPriority:
 		/// Einmal bei stehender Kamera ein Frame als Referenz
 		/// sichern. Dieser wird als FFC genutzt um kalte/defekte
 		/// Pixel auszugleichen.
